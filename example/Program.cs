@@ -59,6 +59,7 @@ static class Program
             new ARMarker { ID = 0, TransMatrix = new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 10, 20, 300, 1 } },
             new ARMarker { ID = 1, TransMatrix = new double[] { 0, 1, 0, 0, -1, 0, 0, 0, 0, 0, 1, 0, -5, 15, 250, 1 } }
         };
+        var frame = new byte[info.Stride * info.Height];
         var coordinator = new ExampleCoordinator();
         Coordinator.CameraUpdateHandler onCamera = buffer =>
             Console.WriteLine("frame {0}x{1}, {2} bits, {3}: {4} bytes", info.Width, info.Height, info.Bits, info.VideoPixelFormat, buffer.Length);
@@ -73,12 +74,12 @@ static class Program
 
         coordinator.SubscribeCameraUpdateHandler(onCamera);
         coordinator.SubscribeARUpdateHandler(onMarkers);
-        coordinator.Update(new byte[info.Stride * info.Height], markers);
+        coordinator.Update(frame, markers);
         coordinator.AlignCamera(((ARMarker)markers[0]).TransMatrix);
 
         coordinator.UnSubscribeCameraUpdateHandler(onCamera);
         coordinator.UnSubscribeARUpdateHandler(onMarkers);
-        coordinator.Update(new byte[info.Stride * info.Height], markers);
+        coordinator.Update(frame, markers);
         Console.WriteLine("unsubscribed: the last update printed nothing");
     }
 }
